@@ -619,11 +619,9 @@ public class main : MonoBehaviour
                 }
                 else if (PlayerPrefs.GetInt("Motor_fren_" + a) == 2)
                 {
-                    // The last brake tier charges 300. The label in Update for tier 2 reads
-                    // "400$".
-                    if (PlayerPrefs.GetInt("Money") >= 300)
+                    if (PlayerPrefs.GetInt("Money") >= 400)
                     {
-                        PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 300);
+                        PlayerPrefs.SetInt("Money", PlayerPrefs.GetInt("Money") - 400);
                         PlayerPrefs.SetInt("Motor_fren_" + a, 3);
                         fren_buton.name = "FULL";
                     }
