@@ -134,6 +134,11 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value)
         {
+            // main saves "Motor" every frame: the file is written only when a value changes.
+            if (Values.ContainsKey(key) && Values[key] == value)
+            {
+                return;
+            }
             Values[key] = value;
             File.WriteAllLines(FileName, Values.Select(p => p.Key + " " + p.Value));
         }
