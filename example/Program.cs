@@ -113,9 +113,9 @@ public static class Program
         {
             string satir = ad;
             if (yazi != null) satir += " \"" + yazi.text + "\"";
-            if (nesne.GetComponent<RectTransform>() != null) satir += " width " + nesne.GetComponent<RectTransform>().sizeDelta.x.ToString("0.#");
-            if (nesne.GetComponent<Image>() != null) satir += " alpha " + (nesne.GetComponent<Image>().color.a * 255).ToString("0");
-            if (nesne.GetComponent<Rigidbody>() != null) satir += " spin " + nesne.GetComponent<Rigidbody>().angularVelocity;
+            if (nesne.GetComponent<RectTransform>() is RectTransform olcu) satir += " width " + olcu.sizeDelta.x.ToString("0.#");
+            if (nesne.GetComponent<Image>() is Image resim) satir += " alpha " + (resim.color.a * 255).ToString("0");
+            if (nesne.GetComponent<Rigidbody>() is Rigidbody govde) satir += " spin " + govde.angularVelocity;
             Console.WriteLine("  " + satir);
         }
     }
